@@ -16,6 +16,7 @@ using TortoiseCommander.Properties;
 using Microsoft.Win32;
 using System.Management;
 using System.Linq;
+using Crc32 = Force.Crc32.Crc32Algorithm;
 
 namespace TortoiseCommander
 {
@@ -316,7 +317,7 @@ namespace TortoiseCommander
         private bool InsertIfNotExists(string p_path)
         {
             //Validate
-            if ((p_path.EndsWith("\\.svn") && File.Exists(Path.Combine(p_path, "wc.db"))))
+            if ((p_path.EndsWith(Path.DirectorySeparatorChar + ".svn") && File.Exists(Path.Combine(p_path, "wc.db"))))
             {
                 string parentPath = Directory.GetParent(p_path).ToString();
 
@@ -335,7 +336,7 @@ namespace TortoiseCommander
                 return true;
             }
             
-            if (p_path.EndsWith("\\.git") && File.Exists(Path.Combine(p_path, "config")))
+            if (p_path.EndsWith(Path.DirectorySeparatorChar + ".git") && File.Exists(Path.Combine(p_path, "config")))
             {
                 string parentPath = Directory.GetParent(p_path).ToString();
 
