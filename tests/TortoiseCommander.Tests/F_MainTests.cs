@@ -254,7 +254,7 @@ namespace TortoiseCommander.Tests
             Answer(DialogResult.OK, () => Click("m_Renameproject"), f => f.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().Single().Text = "new");
 
             var renamed = (WorkingCopy)Combo.SelectedItem;
-            Assert.Equal(1, Combo.Items.Count);
+            Assert.Single(Combo.Items);
             Assert.Equal("new|" + old.Path + "|G", renamed.Name + "|" + renamed.Path + "|" + renamed.Type);
         }
 
@@ -265,7 +265,7 @@ namespace TortoiseCommander.Tests
             Start(wc.Path, wc);
 
             Assert.Equal(string.Format(Resources.ConfirmRemove, "app"), Answer(DialogResult.Yes, () => Click("m_removeproject")));
-            Assert.Equal(0, Combo.Items.Count);
+            Assert.Empty(Combo.Items);
             Assert.Equal(string.Empty, Get<ToolStripLabel>("lbl_path").Text);
         }
 
