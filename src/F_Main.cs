@@ -212,10 +212,12 @@ namespace TortoiseCommander
             }
 
             // Without either client no button could do anything, so the user is told and the
-            // application is asked to exit.
+            // application is asked to exit; FormClosed is detached first, because the list is not
+            // loaded yet and writing it back would erase the saved working copies.
             if ((_tortoiseProcPathName == null) && (_tortoiseGITProcPathName == null))
             {
                 MessageBox.Show(Resources.TortoiseNotFound, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                FormClosed -= frm_Main_FormClosed;
                 Application.Exit();
             }
     

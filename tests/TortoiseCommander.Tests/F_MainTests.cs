@@ -204,6 +204,34 @@ namespace TortoiseCommander.Tests
         }
 
         [Fact]
+        public void NeitherClientShowsTortoiseNotFoundAndKeepsTheSavedList()
+        {
+            var wc = Copy("app", "S");
+
+            using (var svn = Registry.LocalMachine.OpenSubKey("SOFTWARE\\TortoiseSVN", true))
+            using (var git = Registry.LocalMachine.OpenSubKey("SOFTWARE\\TortoiseGit", true))
+            {
+                var svnPath = svn.GetValue("ProcPath");
+                var gitPath = git.GetValue("ProcPath");
+
+                try
+                {
+                    svn.DeleteValue("ProcPath");
+                    git.DeleteValue("ProcPath");
+                    Assert.Equal(Resources.TortoiseNotFound, Answer(DialogResult.OK, () => Start(wc.Path, wc)));
+                }
+                finally
+                {
+                    svn.SetValue("ProcPath", svnPath);
+                    git.SetValue("ProcPath", gitPath);
+                }
+            }
+
+            Assert.True(Until(() => m_main.IsDisposed));
+            Assert.Equal(new[] { "app" }, Settings.Default.WCListName.Cast<string>());
+        }
+
+        [Fact]
         public void TheSavedListLoadsSortedWithTheLastSelectionAndMissingTypesAsSubversion()
         {
             var zeta = Copy("zeta", "G");
