@@ -511,10 +511,10 @@ namespace TortoiseCommander
                     // A new item is added and the old one removed, rather than the old one being
                     // edited, so the sorted combo box places and displays it under its new name.
                     // Path and Type are copied unchanged.
-                    var blah = new WorkingCopy() { Name = parameters[1].Ctrl.Text, Path = wc.Path, Type = wc.Type };
-                    cmb_wc.Items.Add(blah);
+                    var renamed = new WorkingCopy() { Name = parameters[1].Ctrl.Text, Path = wc.Path, Type = wc.Type };
+                    cmb_wc.Items.Add(renamed);
                     cmb_wc.Items.Remove(wc);
-                    cmb_wc.SelectedItem = blah;
+                    cmb_wc.SelectedItem = renamed;
                 }
             }
         }
